@@ -54,7 +54,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 OFFSETGAIN_OPERATION_MODE_STANDARD_L,                   // WhpLSwtȳ
                 OFFSETGAIN_OPERATION_MODE_SIMULTANEOUS,                 // ʏRO
                 OFFSETGAIN_OPERATION_MODE_UNIT_SYNC,                    // unitԓRO
-                OFFSETGAIN_OPERATION_MODE,                              // Ӑݒsu
+                OFFSETGAIN_OPERATION_MODE_INVALID,                      // Ӑݒsu
                 OFFSETGAIN_OPERATION_MODE_NORMAL_WAVEFORM = 11,          // ʏg`
             }
 
