@@ -300,7 +300,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
             }
         }
 
-        private void SetError(ushort code)
+        /// <summary>The module detects an error (code 0: none).</summary>
+        public void SetError(ushort code)
         {
             Buffer[ErrorWord] = code;
             X[0xF] = code != 0;
