@@ -499,7 +499,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
             var words = new List<ushort> { 1, 0 };
             for (int slot = 0; slot <= Slot; slot++)
             {
-                var block = new List<ushort>(new ushort[slot == Slot ? 14 : 2]);
+                var block = new List<ushort>(new ushort[14]);
                 if (slot == Slot && infoId == SWITCH_SETTING_INFO)
                 {
                     // Flags (switch settings present), the lengths of three names, the names,
