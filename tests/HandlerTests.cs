@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.OffsetGainTypeR;
+using Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController;
 using Mileria.GXW3.Resource.StringTable.Managed;
 using Xunit;
 using Device = Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.OffsetGainTypeR.OffsetGainCabHandler.OFFSETGAIN_DEVICE_TYPE;
@@ -90,7 +91,7 @@ namespace OffsetGainTypeR.Tests
             Assert.Equal(0x55, errorCode);
             handler.ClearError();
             Assert.Equal(Result.OFFSETGAIN_RESULT_SUCCESS, handler.SetGain(0x0004, 300, 15));
-            var module = Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.SimulatedModule.Current;
+            var module = SimulatedModule.Current;
             Assert.Equal(300, module.Gain[2]);
             Assert.Equal((ushort)15, module.Buffer[25]);
         }
@@ -124,7 +125,7 @@ namespace OffsetGainTypeR.Tests
             Console.SetOut(output);
             try
             {
-                Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.SimulatedModule.Current.Connected = false;
+                SimulatedModule.Current.Connected = false;
                 ushort errorCode = 0;
                 Assert.Equal(Result.OFFSETGAIN_RESULT_FAILURE, handler.GetErrorCode(ref errorCode));
             }
@@ -139,7 +140,7 @@ namespace OffsetGainTypeR.Tests
         public void SetOffsetAndSetGainTuneTheSelectedChannels()
         {
             var handler = Connect("mode=offsetgain");
-            var module = Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.SimulatedModule.Current;
+            var module = SimulatedModule.Current;
             Assert.Equal(Result.OFFSETGAIN_RESULT_SUCCESS, handler.SetOffset(0x0004, 250, 14));
             Assert.Equal(Result.OFFSETGAIN_RESULT_SUCCESS, handler.SetGain(0x0001, unchecked((ushort)-30), 15));
             // Selecting alone tunes nothing.
@@ -164,7 +165,7 @@ namespace OffsetGainTypeR.Tests
             var handler = Connect("mode=offsetgain");
             handler.SetOffset(0x0001, 100, 13);
             Assert.Equal(Result.OFFSETGAIN_RESULT_SUCCESS, handler.RegisterOffsetGain());
-            Assert.Equal(100, Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.SimulatedModule.Current.StoredOffset[0]);
+            Assert.Equal(100, SimulatedModule.Current.StoredOffset[0]);
             Assert.Equal(Mode.OFFSETGAIN_MODE_OFFSETGAIN, ModeOf(handler));
 
             Assert.Equal(Result.OFFSETGAIN_RESULT_TIMEOUT, Connect().RegisterOffsetGain());
@@ -235,7 +236,7 @@ namespace OffsetGainTypeR.Tests
         public void TemperatureInputOffsetGainAndRangeModes()
         {
             var handler = Connect("mode=offsetgain", "G430=3", "G630=4");
-            var module = Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.SimulatedModule.Current;
+            var module = SimulatedModule.Current;
             var temperatures = new short[] { 250, -40, 0, 0, 0, 0, 0, 0 };
             Assert.Equal(Result.OFFSETGAIN_RESULT_SUCCESS, handler.SetOffsetTI(0x1, temperatures));
             Assert.Equal((ushort)250, module.Buffer[0x232]);
