@@ -328,6 +328,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     // CɎs
                     if (m_dzClient.Initialize() == false)
                     {
+                        m_dzClient = null;
                         ShowErrorMessage(GXW3StringID.IDS_FATALERROR);
 
                         return;
@@ -338,6 +339,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     {
                         if (err != 0)
                         {
+                            m_dzClient = null;
                             ShowErrorMessage(GXW3StringID.IDS_FATALERROR);
 
                             return;
@@ -345,6 +347,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     }
                     else
                     {
+                        m_dzClient = null;
                         ShowErrorMessage(GXW3StringID.IDS_FATALERROR);
                     }
                 }
@@ -1502,7 +1505,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
 
                         if (retCode == false)
                         {
-                            break;
+                            return result;
                         }
 
                         addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 0x1025 + (loop * 2));
@@ -1516,7 +1519,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, value);
                         if (retCode == false)
                         {
-                            break;
+                            return result;
                         }
                     }
                 }
@@ -1886,6 +1889,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 if (retCode == false)
                 {
                     ShowErrorMessage(GXW3StringID.IDS_FATALERROR);
+                    Open();
 
                     return false;
                 }
@@ -2062,7 +2066,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     {
                         addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, (0x1044) + loop);
 
-                        Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRnageSetValue);
+                        retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRnageSetValue);
+                        if (retCode == false)
+                        {
+                            return false;
+                        }
                         uiRnageSetValue <<= loop;
                         uOGRnageSetValue = uOGRnageSetValue | uiRnageSetValue;
                     }
@@ -2334,7 +2342,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, value);
                         if (retCode == false)
                         {
-                            break;
+                            return result;
                         }
 
                         addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 0x1025 + (loop * 2));
@@ -2347,7 +2355,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, value);
                         if (retCode == false)
                         {
-                            break;
+                            return result;
                         }
                     }
                 }
@@ -2380,7 +2388,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                             retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, (uint)arysOffsetTempVal[loop]);
                             if (retCode == false)
                             {
-                                break;
+                                return result;
                             }
                         }
 
@@ -2390,7 +2398,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                             retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, (uint)arysGainTempVal[loop]);
                             if (retCode == false)
                             {
-                                break;
+                                return result;
                             }
                         }
                     }
@@ -2406,7 +2414,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                             retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, (uint)arysOffsetTempVal[loop]);
                             if (retCode == false)
                             {
-                                break;
+                                return result;
                             }
                         }
 
@@ -2416,7 +2424,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                             retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, (uint)arysGainTempVal[loop]);
                             if (retCode == false)
                             {
-                                break;
+                                return result;
                             }
                         }
                     }
@@ -2632,7 +2640,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 OFFSETGAIN_RESULT retValue = Watch(addr, 0, OFFSETGAIN_WRITE_TIMEOUT_DEFAULT, OFFSETGAIN_WATCH_RETRYSPAN_DEFAULT);
                 if (OFFSETGAIN_RESULT.OFFSETGAIN_RESULT_FAILURE == retValue)
                 {
-                    return retCode;
+                    return false;
 
                 }
 

@@ -211,6 +211,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
         public readonly string Firmware;
         /// <summary>False once the cable to the PLC is pulled: every request then fails.</summary>
         public bool Connected = true;
+        /// <summary>Points ("X9", "G4134") whose reads and writes are lost on the link.</summary>
+        public readonly HashSet<string> Failing = new HashSet<string>();
 
         public readonly bool[] X = new bool[16];
         public readonly bool[] Y = new bool[16];
@@ -328,7 +330,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
         public bool Read(string device, int offset, ref ushort value)
         {
             int number;
-            switch (Locate(device, offset, out number))
+            char kind = Locate(device, offset, out number);
+            switch (Failing.Contains(kind.ToString() + number) ? '\0' : kind)
             {
                 case 'X': value = (ushort)(X[number] ? 1 : 0); return true;
                 case 'Y': value = (ushort)(Y[number] ? 1 : 0); return true;
@@ -340,7 +343,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
         public bool Write(string device, int offset, ushort value)
         {
             int number;
-            switch (Locate(device, offset, out number))
+            char kind = Locate(device, offset, out number);
+            switch (Failing.Contains(kind.ToString() + number) ? '\0' : kind)
             {
                 case 'Y':
                     bool on = value != 0;

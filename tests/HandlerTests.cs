@@ -150,6 +150,12 @@ namespace OffsetGainTypeR.Tests
             Assert.Equal(new[] { -30, 0, 0, 0 }, module.Gain.Take(4));
             Assert.Equal((ushort)14, module.Buffer[4166]);
             Assert.Equal((ushort)15, module.Buffer[4164]);
+
+            // A channel selection word lost on the link stops the request: no stale selection is tuned.
+            module.Failing.Add("G4134");
+            Assert.Equal(Result.OFFSETGAIN_RESULT_FAILURE, handler.SetOffset(0x0001, 50, 13));
+            Assert.Equal(new[] { 0, 0, 250, 0 }, module.Offset.Take(4));
+            Assert.Equal(new[] { -30, 0, 0, 0 }, module.Gain.Take(4));
         }
 
         [Fact]
@@ -248,6 +254,10 @@ namespace OffsetGainTypeR.Tests
             var ranges = new ushort[8];
             Assert.True(handler.GetRangeMode(ref ranges));
             Assert.Equal(new ushort[] { 3, 4, 0, 0, 0, 0, 0, 0 }, ranges);
+
+            // A lost answer to the conversion setting stops the request.
+            module.Failing.Add("X9");
+            Assert.Equal(Result.OFFSETGAIN_RESULT_FAILURE, handler.SetOffsetTI(0x1, temperatures));
 
             handler = Connect("propercode=6025", "G20=17185", "G21=5");
             handler.SetQCompatibleMode(true);
