@@ -1212,8 +1212,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
 
         private void m_adjustComboBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 入力キーが数字もしくはBackSpaceキーの場合
-            if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back)
+            // 入力キーが半角数字もしくはBackSpaceキーの場合
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back)
             {
                 //入力キーをそのまま表示
                 e.Handled = false;
