@@ -309,29 +309,32 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
             X[0xF] = code != 0;
         }
 
-        /// <summary>Finds a device point of this module: 'X', 'Y' or 'G' and its number; kind 0 when it is not one.</summary>
+        /// <summary>Finds a device point of this module: 'X', 'Y' or 'G' and its number; kind 0 when it is not one or its access is lost.</summary>
         private char Locate(string device, int offset, out int number)
         {
+            char kind = '\0';
             number = -1;
             if (device.StartsWith("X") || device.StartsWith("Y"))
             {
                 number = Convert.ToInt32(device.Substring(1), 16) + offset - StartIO;
-                return number >= 0 && number < 16 ? device[0] : '\0';
+                kind = number >= 0 && number < 16 ? device[0] : '\0';
             }
-            string[] parts = device.Split(new[] { "\\G" }, StringSplitOptions.None);
-            if (device.StartsWith("U") && parts.Length == 2 && Convert.ToInt32(parts[0].Substring(1), 16) == StartIO / 16)
+            else
             {
-                number = int.Parse(parts[1]) + offset;
-                return 'G';
+                string[] parts = device.Split(new[] { "\\G" }, StringSplitOptions.None);
+                if (device.StartsWith("U") && parts.Length == 2 && Convert.ToInt32(parts[0].Substring(1), 16) == StartIO / 16)
+                {
+                    number = int.Parse(parts[1]) + offset;
+                    kind = 'G';
+                }
             }
-            return '\0';
+            return Failing.Contains(kind.ToString() + number) ? '\0' : kind;
         }
 
         public bool Read(string device, int offset, ref ushort value)
         {
             int number;
-            char kind = Locate(device, offset, out number);
-            switch (Failing.Contains(kind.ToString() + number) ? '\0' : kind)
+            switch (Locate(device, offset, out number))
             {
                 case 'X': value = (ushort)(X[number] ? 1 : 0); return true;
                 case 'Y': value = (ushort)(Y[number] ? 1 : 0); return true;
@@ -343,8 +346,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
         public bool Write(string device, int offset, ushort value)
         {
             int number;
-            char kind = Locate(device, offset, out number);
-            switch (Failing.Contains(kind.ToString() + number) ? '\0' : kind)
+            switch (Locate(device, offset, out number))
             {
                 case 'Y':
                     bool on = value != 0;
