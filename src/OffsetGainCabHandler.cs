@@ -676,8 +676,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     return result;
                 }
 
-                uint wYValue = 0;
-                uint waybeValue = 0;
+                uint modeSwitchValue1 = 0;
+                uint modeSwitchValue2 = 0;
 
                 // wExwߒNɉAUbgsŒlύXsBlBl̂Ƃǂ炩g\
 	            if (OFFSETGAIN_MODE.OFFSETGAIN_MODE_OFFSETGAIN == offsetGainMode) 
@@ -685,28 +685,28 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     if (groupType == (uint)OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_AD ||
                         groupType == (uint)OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_TI)
                     {
-                        wYValue = 16708;    // 4144h
+                        modeSwitchValue1 = 16708;    // 4144h
                     }
                     else
                     {
-                        wYValue = 17473;    // 4441h
+                        modeSwitchValue1 = 17473;    // 4441h
                     }
 
-		            waybeValue = 21088;	// 5260h
+		            modeSwitchValue2 = 21088;	// 5260h
                 }
                 else if (OFFSETGAIN_MODE.OFFSETGAIN_MODE_STANDARD == offsetGainMode)
                 {
                     // W
-                    wYValue = 21088;
+                    modeSwitchValue1 = 21088;
                     
                     if (groupType == (uint)OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_AD ||
                         groupType == (uint)OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_TI)
                     {
-                        waybeValue = 16708;    // 4144h
+                        modeSwitchValue2 = 16708;    // 4144h
                     }
                     else
                     {
-                        waybeValue = 17473;    // 4441h
+                        modeSwitchValue2 = 17473;    // 4441h
                     }
                 }
                 else
@@ -727,7 +727,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 158);
                 }
 
-                retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, wYValue);
+                retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, modeSwitchValue1);
 
                 if (retCode == true)
                 {
@@ -741,7 +741,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 159);
                     }
 
-                    retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, waybeValue);
+                    retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, modeSwitchValue2);
 
                     if (retCode == true)
                     {
@@ -1914,8 +1914,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     {
                         for (int loop = 0; (loop < tmpSysMonRetSize) && (loop < SYSMON_MAXSLOT * 2); loop += 2)
                         {
-                            ushort starIo = ((ushort)((regCode[loop + 1] << 12) + (regCode[loop] << 4)));
-                            if (starIo == GetStartIO())
+                            ushort startIo = ((ushort)((regCode[loop + 1] << 12) + (regCode[loop] << 4)));
+                            if (startIo == GetStartIO())
                             {
                                 ushort propcode = ((ushort)((properCode[loop + 1] << 8) + properCode[loop]));
 
@@ -2054,10 +2054,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
             Fields
                 
             */
-            public bool GetOGSetRangeSelect(ref uint uOGRnageSetValue)
+            public bool GetOGSetRangeSelect(ref uint uOGRangeSetValue)
             {
                 string addr = "";
-                uint uiRnageSetValue = 0;
+                uint uiRangeSetValue = 0;
                 bool retCode = false;
 
                 if (m_qCompatibleMode == false)
@@ -2066,20 +2066,20 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     {
                         addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, (0x1044) + loop);
 
-                        retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRnageSetValue);
+                        retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRangeSetValue);
                         if (retCode == false)
                         {
                             return false;
                         }
-                        uiRnageSetValue <<= loop;
-                        uOGRnageSetValue = uOGRnageSetValue | uiRnageSetValue;
+                        uiRangeSetValue <<= loop;
+                        uOGRangeSetValue = uOGRangeSetValue | uiRangeSetValue;
                     }
                 }
                 else
                 {
                     addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 0x1A);
 
-                    retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRnageSetValue);
+                    retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, ref uiRangeSetValue);
                     if (retCode == false)
                     {
                         return false;
@@ -2087,7 +2087,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
 
                     // Bit15-4:0 ʐMőItT[hJwZ[uݒ
                     // Bit03-0:0 ʐMI[v(O[vw)
-                    uOGRnageSetValue = uiRnageSetValue;
+                    uOGRangeSetValue = uiRangeSetValue;
 
                 }
 
@@ -2609,16 +2609,16 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 }
 
                 // ݒɃ^ODߎ̗ZsB
-                uint y0C = 0;
+                uint y09 = 0;
                 addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_Y, 0x09);
-                retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_BIT, addr, ref y0C);
+                retCode = Read(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_BIT, addr, ref y09);
 
                 if (retCode == false)
                 {
                     return retCode;
                 }
 
-                if (y0C != 0)
+                if (y09 != 0)
                 {
                     retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_BIT, addr, 0);
 
