@@ -251,8 +251,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     {
                         m_lock = true;
                         StringTable stringTable = StringTable.CreateStringTable(this);
-                        string msg;
-                        msg = stringTable.GetString(id);
+                        string msg = stringTable.GetString(id);
 
                         MessageBox.Show(msg, stringTable.GetString((GXW3StringID)StringID.IDS_COMMON_APPNAME),
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1175,7 +1174,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 // eChuh[Xw擾
                 retResult = GetUnitHWInfo(slotNo);
 
-                if ((int)retResult == (int)OFFSETGAIN_RESULT.OFFSETGAIN_RESULT_SUCCESS)
+                if (retResult == OFFSETGAIN_RESULT.OFFSETGAIN_RESULT_SUCCESS)
                 {
                     switchInfo[0] = string.Format("X{0:X4}", m_unitHWInfo[(int)OFFSETGAIN_UNIT_HW_ITEM.OFFSETGAIN_UNIT_HW_SW_DETAIL].value[0]);
                     switchInfo[1] = string.Format("X{0:X4}", m_unitHWInfo[(int)OFFSETGAIN_UNIT_HW_ITEM.OFFSETGAIN_UNIT_HW_SW_DETAIL].value[1]);
@@ -1895,7 +1894,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 }
 
                 // VXe[^[̌Ăяo
-                instStatus = m_dzClient.GetSystemMonitorDataRunForX((int)SYSMON_DATA.XY_INFO, (int)GetSlotNoIO(), 1, ref tmpSysMonRetSize, ref regCode, ref tmpSysMonReturnData, ref SysMonError);
+                instStatus = m_dzClient.GetSystemMonitorDataRunForX((int)SYSMON_DATA.XY_INFO, GetSlotNoIO(), 1, ref tmpSysMonRetSize, ref regCode, ref tmpSysMonReturnData, ref SysMonError);
 
                 if (instStatus == false)
                 {
@@ -1904,7 +1903,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                 else
                 {
                     // VXe[^[̌Ăяo
-                    instStatus = m_dzClient.GetSystemMonitorDataRunForX((int)SYSMON_DATA.UNIT_ONLYCODE, (int)GetSlotNoIO(), 1, ref tmpSysMonRetSize, ref properCode, ref tmpSysMonReturnData, ref SysMonError);
+                    instStatus = m_dzClient.GetSystemMonitorDataRunForX((int)SYSMON_DATA.UNIT_ONLYCODE, GetSlotNoIO(), 1, ref tmpSysMonRetSize, ref properCode, ref tmpSysMonReturnData, ref SysMonError);
 
                     if (instStatus == false)
                     {
@@ -2125,7 +2124,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         {
                             addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, (0x1044) + loop);
 
-                            if (bit == ((uint)wSetValue & bit))
+                            if (bit == (wSetValue & bit))
                             {
                                 retCode = Write(OFFSETGAIN_DEVICE_RW_DATATYPE.OFFSETGAIN_DEVICE_RW_WORD, addr, 1);
                             }
@@ -2149,8 +2148,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                     uint OGSetFlgArray1 = 0, uiSetVal = 0;
                     uint setVal = 0;
 
-                    BitArray currentOGSetFlgArray = new BitArray(16);
-                    BitArray setOGSetFlgArray = new BitArray(16);
+                    BitArray currentOGSetFlgArray = new BitArray(INTELLIOFFSETGAIN_MAX_CH);
+                    BitArray setOGSetFlgArray = new BitArray(INTELLIOFFSETGAIN_MAX_CH);
 
                     addr = GetDeviceAddr(OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U, 0x1A);
 
@@ -2178,7 +2177,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                         }
 
                         // waʐMőIݒꍇ
-                        uiSetVal = (uint)wSetValue >> loop;
+                        uiSetVal = wSetValue >> loop;
 
                         if (BIT1_VALUE == (uiSetVal & BIT1_VALUE))
                         {
@@ -2196,7 +2195,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
 
                         if (setOGSetFlgArray[loop])
                         {
-                            uiCurSetVal = uiCurSetVal = BIT1_VALUE;
+                            uiCurSetVal = BIT1_VALUE;
                         }
                         else
                         {
