@@ -383,7 +383,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
                             addr = string.Format("Y{0:X}", relAddr + m_dzClient.GetStartIO());
                             break;
                         case OFFSETGAIN_DEVICE_TYPE.OFFSETGAIN_DEVICE_U:
-                            addr = string.Format("U{0:X}\\G{1:d}", m_dzClient.GetStartIO() / INTELLIOFFSETGAIN_MAX_CH, relAddr);
+                            addr = string.Format("U{0:X}\\G{1:d}", m_dzClient.GetStartIO() / 16, relAddr);
                             break;
                         default:
                             break;
@@ -1258,7 +1258,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup
 
                         settingInfo = retBufPosition;
                         SwSettingInfo2 = BitConverter.ToUInt16(retBuf, (int)settingInfo + 6);
-                        switchInfo = Convert.ToString(((SwSettingInfo2 & (0xF000)) >> 12), INTELLIOFFSETGAIN_MAX_CH);
+                        switchInfo = Convert.ToString(((SwSettingInfo2 & (0xF000)) >> 12), 16);
                         switchInfo = switchInfo.ToUpper();
                         break;
                     }
