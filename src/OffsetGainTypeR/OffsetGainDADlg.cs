@@ -844,14 +844,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
         /// <param name="unitCode">ユニットコード</param>
         private void SetUserRangeCombo(uint unitCode)
         {
-            // The range list depends on the raw unit code: 24608, 24613 and 24619 offer V3 then
-            // V1; 24609 and 24614 offer only V3; 24610 and 24615 offer only V1; 24611, 24612 and
-            // 24616 offer the three OLD entries. These strings are exactly what OnSetTuning
-            // matches to choose the range code.
+            // The range list depends on the unit code: X64DA in either mode and 24619 (0x602B)
+            // offer V3 then V1; X68DAV in either mode offers only V3; X68DAI in either mode offers
+            // only V1; R60DA8G in either mode and R60DAH4 offer the three OLD entries. These
+            // strings are exactly what OnSetTuning matches to choose the range code.
             switch (unitCode)
             {
-                case 24608:
-                case 24613:
+                case INTELLIOFFSETGAIN_UNITCODE_X64DA:
+                case INTELLIOFFSETGAIN_UNITCODE_X64DA_QMODE:
                 case 24619:
                     {
                         this.m_userRangeComboBox.Items.Add(
@@ -860,23 +860,23 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
                                 this.m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_USER_RANGE_V1));
                     }
                     break;
-                case 24609:
-                case 24614:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAV:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAV_QMODE:
                     {
                         this.m_userRangeComboBox.Items.Add(
                                 this.m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_USER_RANGE_V3));
                     }
                     break;
-                case 24610:
-                case 24615:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAI:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAI_QMODE:
                     {
                         this.m_userRangeComboBox.Items.Add(
                                 this.m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_USER_RANGE_V1));
                     }
                     break;
-                case 24611:
-                case 24612:
-                case 24616:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DA8G:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DAH4:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DA8G_QMODE:
                     {
                         this.m_userRangeComboBox.Items.Add(
                                 this.m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_USER_RANGE_V_OLD1));
@@ -1281,26 +1281,27 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
 
 
             string strStatus = "";
-            // The hint follows the same unit-code groups as the range list: 24608 to 24610, 24613
-            // to 24615 and 24619 get IDS_OFFSETGAIN_DA_NOTICE, 24611, 24612 and 24616 get the OLD
-            // notice, and any other code leaves the hint label empty.
+            // The hint follows the same unit-code groups as the range list: X64DA, X68DAV and
+            // X68DAI in either mode and 24619 (0x602B) get IDS_OFFSETGAIN_DA_NOTICE, R60DA8G in
+            // either mode and R60DAH4 get the OLD notice, and any other code leaves the hint label
+            // empty.
             switch (m_unitCode)
             {
-                case 24608:
-                case 24609:
-                case 24610:
-                case 24613:
-                case 24614:
-                case 24615:
+                case INTELLIOFFSETGAIN_UNITCODE_X64DA:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAV:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAI:
+                case INTELLIOFFSETGAIN_UNITCODE_X64DA_QMODE:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAV_QMODE:
+                case INTELLIOFFSETGAIN_UNITCODE_X68DAI_QMODE:
                 case 24619:
                         {
                             strStatus =
                             m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_DA_NOTICE);
                         }
                         break;
-                case 24611:
-                case 24612:
-                case 24616:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DA8G:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DAH4:
+                case INTELLIOFFSETGAIN_UNITCODE_R60DA8G_QMODE:
                     {
                         strStatus =
                             m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_DA_NOTICE_OLD);
