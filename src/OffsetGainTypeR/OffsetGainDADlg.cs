@@ -598,9 +598,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
 
             // 情報欄に入力された調整値
             string strDispControl = "";
-            // strMsg holds the string ID of the timeout message as an int, so one variable serves
-            // both branches; it is cast back to GXW3StringID when the message is shown.
-            int strMsg = 0;
+            // strMsg holds the string ID of the timeout message, so one variable serves both
+            // branches.
+            Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID strMsg = 0;
 
             // 調整値の設定処理
             OffsetGainCabHandler.OFFSETGAIN_RESULT eRet = OffsetGainCabHandler.OFFSETGAIN_RESULT.OFFSETGAIN_RESULT_FAILURE;
@@ -612,14 +612,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
                 // オフセット調整値の処理
                 eRet = m_handler.SetOffset(usChSel, (UInt16)settingVal, usUserrange);
                 strDispControl = "m_offsetCh";
-                strMsg = (int)Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_OFFSET_ERROR;
+                strMsg = Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_OFFSET_ERROR;
             }
             else
             {
                 // ゲイン調整値の処理
                 eRet = m_handler.SetGain(usChSel, (UInt16)settingVal, usUserrange);
                 strDispControl = "m_gainCh";
-                strMsg = (int)Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_GAIN_ERROR;
+                strMsg = Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_GAIN_ERROR;
             }
             // A FAILURE result is treated as a communication error: m_commErr is set and
             // KillButtonEnable disables the adjust and error buttons, with no message and no
@@ -637,7 +637,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
             {
                 // オフセット調整値のタイムアウト
                 strBuf =
-                    m_stringTable.GetString((Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID)strMsg);
+                    m_stringTable.GetString(strMsg);
                 MessageBox.Show(strBuf,
                     m_stringTable.GetString((Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID)Mileria.GXW3.Resource.Common.StringID.IDS_COMMON_APPNAME),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -726,21 +726,21 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
             // modes and for R60DAH4, 8 for the X68DAI, X68DAV and R60DA8G codes in either mode,
             // and 16 for every other code.
             int DisplayCHCount = 0;
-            if ((uint)INTELLIOFFSETGAIN_UNITCODE_X64DA == unitCode 
-                || (uint)INTELLIOFFSETGAIN_UNITCODE_X64DA_QMODE == unitCode
-                || (uint)INTELLIOFFSETGAIN_UNITCODE_R60DAH4 == unitCode)
+            if (INTELLIOFFSETGAIN_UNITCODE_X64DA == unitCode 
+                || INTELLIOFFSETGAIN_UNITCODE_X64DA_QMODE == unitCode
+                || INTELLIOFFSETGAIN_UNITCODE_R60DAH4 == unitCode)
             {
                 // X64DAの場合は、4チャネル(CH1～CH4)
                 // R60DAH4の場合は、4チャネル(CH1～CH4)
                 // X64DAがＱモードで動作する場合は、3CHまで扱うので4チャネル(CH1～CH4)
                 DisplayCHCount = 4;
             } 
-            else if ((uint)INTELLIOFFSETGAIN_UNITCODE_X68DAI == unitCode 
-                    || (uint)INTELLIOFFSETGAIN_UNITCODE_X68DAI_QMODE == unitCode
-                    || (uint)INTELLIOFFSETGAIN_UNITCODE_X68DAV == unitCode
-                    || (uint)INTELLIOFFSETGAIN_UNITCODE_X68DAV_QMODE == unitCode
-                    || (uint)INTELLIOFFSETGAIN_UNITCODE_R60DA8G == unitCode
-                    || (uint)INTELLIOFFSETGAIN_UNITCODE_R60DA8G_QMODE == unitCode)
+            else if (INTELLIOFFSETGAIN_UNITCODE_X68DAI == unitCode 
+                    || INTELLIOFFSETGAIN_UNITCODE_X68DAI_QMODE == unitCode
+                    || INTELLIOFFSETGAIN_UNITCODE_X68DAV == unitCode
+                    || INTELLIOFFSETGAIN_UNITCODE_X68DAV_QMODE == unitCode
+                    || INTELLIOFFSETGAIN_UNITCODE_R60DA8G == unitCode
+                    || INTELLIOFFSETGAIN_UNITCODE_R60DA8G_QMODE == unitCode)
             {
                 // X68DAの場合は、8チャネル(CH1～CH8)
                 // R60DA8Gの場合は、8チャネル(CH1～CH8)
@@ -1318,7 +1318,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
             this.SetUserRangeCombo(m_unitCode);
 
             //調整値の表示設定
-            this.m_adjustComboBox.MaxLength = (int)INTELLIOFFSETGAIN_ADJUSTCOMBO_MAXLEN;
+            this.m_adjustComboBox.MaxLength = INTELLIOFFSETGAIN_ADJUSTCOMBO_MAXLEN;
             // MaxLength 4 fits the largest list entry, 3000. Index 0 selects "1" as the default
             // step, and checking the offset radio button below makes offset the default target for
             // OnSetTuning.
@@ -1370,7 +1370,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
             // Only the R60DAH4 unit code gets this extra operation-mode check. UNKNOWN, INVALID,
             // UNIT_SYNC and NORMAL_WAVEFORM are refused with a message, and a failed read returns
             // false with no message.
-            if ((uint)INTELLIOFFSETGAIN_UNITCODE_R60DAH4 == m_unitCode)
+            if (INTELLIOFFSETGAIN_UNITCODE_R60DAH4 == m_unitCode)
             {
                 OffsetGainCabHandler.OFFSETGAIN_OPERATION_MODE eOpMode = OffsetGainCabHandler.OFFSETGAIN_OPERATION_MODE.OFFSETGAIN_OPERATION_MODE_UNKNOWN;
 
@@ -1386,7 +1386,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
                     || OffsetGainCabHandler.OFFSETGAIN_OPERATION_MODE.OFFSETGAIN_OPERATION_MODE_UNIT_SYNC == eOpMode
                     || OffsetGainCabHandler.OFFSETGAIN_OPERATION_MODE.OFFSETGAIN_OPERATION_MODE_NORMAL_WAVEFORM == eOpMode)
                 {
-                    msg = "";
                     msg = m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.IDS_OFFSETGAIN_NO_PARTICULAREMODE);
                     MessageBox.Show(msg,
                                 m_stringTable.GetString((Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID)Mileria.GXW3.Resource.Common.StringID.IDS_COMMON_APPNAME),
