@@ -1,11 +1,11 @@
 /*
  * Drives an analog-output module through offset and gain adjustment from a Windows Forms dialog
- * built on OffsetGainDlg. Initialize runs the base setup with 1u, then shiftMode, which reads the
- * module mode, asks the user, and switches the module into offset-gain mode before OnInitDialog
- * runs. On Load the dialog reads the module error code and clears any error, then fills the hint,
- * channel and range lists from m_unitCode. Plus and Minus both go through OnSetTuning, which
- * validates and signs the step, maps the range text to a code and calls SetOffset or SetGain on
- * the shared m_handler.
+ * built on OffsetGainDlg. Initialize runs the base setup for the DA group, then shiftMode, which
+ * reads the module mode, asks the user, and switches the module into offset-gain mode before
+ * OnInitDialog runs. On Load the dialog reads the module error code and clears any error, then
+ * fills the hint, channel and range lists from m_unitCode. Plus and Minus both go through
+ * OnSetTuning, which validates and signs the step, maps the range text to a code and calls
+ * SetOffset or SetGain on the shared m_handler.
  */
 using System;
 using System.Collections.Generic;
@@ -447,9 +447,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
         public bool Initialize()
         {
             // 基底クラスの処理
-            if (!base.Initialize(1u))
+            if (!base.Initialize((uint)OffsetGainCabHandler.OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_DA))
             {
-                // If the base setup with 1u fails, shiftMode is never reached, so the module's
+                // If the base setup fails, shiftMode is never reached, so the module's
                 // mode is neither queried nor changed.
                 return false;
             }
@@ -972,11 +972,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
         {
             // m_formLoading is true while Load runs, so the Close that Load makes when the error
             // code cannot be read ends the form without CancelBase. At any other time, closing
-            // passes the handler, 1, 5000 and the event args to the inherited CancelBase.
+            // passes the handler, the DA group, 5000 and the event args to the inherited CancelBase.
             if(false == m_formLoading)
             {
                 this.CancelBase(ref m_handler, 
-                    1, 
+                    (int)OffsetGainCabHandler.OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_DA, 
                     5000,
                     e);
             }
@@ -1414,9 +1414,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.O
                     return (false);
                 }
 
-                // Requests OFFSETGAIN mode with the flag value 0x00000001. A TIMEOUT gets its own
+                // Requests OFFSETGAIN mode for the DA group. A TIMEOUT gets its own
                 // message, while other failures return false without one.
-                eRet = m_handler.ShiftMode(OffsetGainCabHandler.OFFSETGAIN_MODE.OFFSETGAIN_MODE_OFFSETGAIN, 0x00000001);
+                eRet = m_handler.ShiftMode(OffsetGainCabHandler.OFFSETGAIN_MODE.OFFSETGAIN_MODE_OFFSETGAIN, (uint)OffsetGainCabHandler.OFFSETGAIN_GROUP_TYPE.OFFSETGAIN_GROUP_DA);
 
                 if (eRet != OffsetGainCabHandler.OFFSETGAIN_RESULT.OFFSETGAIN_RESULT_SUCCESS)
                 {
